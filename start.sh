@@ -12,14 +12,14 @@ fi
 # Database: the cluster, the role and the database of web.config, then the schema.
 cluster=$(pg_lsclusters -h | awk 'NR==1{print $1" "$2}')
 [ -n "$cluster" ] || { pg_createcluster 15 main >/dev/null; cluster="15 main"; }
-pg_ctlcluster $cluster start 2>/dev/null || true
+pg_ctlcluster $cluster start >/dev/null 2>&1 || true
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='saico'\"" | grep -q 1 ||
    su postgres -c "psql -qc \"CREATE ROLE saico LOGIN PASSWORD 'saico'\""
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='saico'\"" | grep -q 1 ||
    su postgres -c "createdb -O saico saico"
 PGPASSWORD=saico psql -q -v ON_ERROR_STOP=1 -c "SET client_min_messages=warning" -h 127.0.0.1 -U saico saico -f 001_GeneXusPrograms/schema.sql >/dev/null
 # Site: the assemblies in bin/, web.config, and the client stand-in.
-dotnet build -nologo -v q -c Release 001_GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" >/dev/null
+dotnet build -nologo -v q -c Release 001_GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" -clp:"ErrorsOnly;NoSummary" >&2
 cp 001_GeneXusPrograms/web.config "$site/web.config"
 cp stubs/static/gxgral.js "$site/gxgral.js"
 mkdir -p "$site/tmp"

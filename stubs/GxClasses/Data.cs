@@ -99,6 +99,7 @@ namespace GeneXus.Data.NTier
    public interface IDataStoreProvider
    {
       void dynParam( int cursor, Object[] constraints );
+      void execute( int cursor );
       void execute( int cursor, Object[] parms );
       int getStatus( int cursor );
       void readNext( int cursor );
@@ -128,6 +129,7 @@ namespace GeneXus.Data.NTier
 
       public void dynParam( int cursor, Object[] c ) { constraints[cursor] = c; }
 
+      public void execute( int cursor ) { execute(cursor, new Object[0]); }
       public void execute( int cursor, Object[] parms )
       {
          close(cursor);
