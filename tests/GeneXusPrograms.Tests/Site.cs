@@ -28,13 +28,18 @@ namespace GeneXus.Programs.Tests
       public List<string> Rows = new List<string>();
       public string Html, Page;
 
+      private static readonly string top;
       static Site()
       {
          string dir = AppDomain.CurrentDomain.BaseDirectory;
          while ( !File.Exists(Path.Combine(dir, "001_GeneXusPrograms", "web.config")) ) dir = Path.GetDirectoryName(dir);
+         top = dir;
          foreach ( var add in XDocument.Load(Path.Combine(dir, "001_GeneXusPrograms", "web.config")).Descendants("appSettings").Elements("add") )
             Environment.SetEnvironmentVariable((string)add.Attribute("key"), (string)add.Attribute("value"));
       }
+
+      // The source file of a page, in any of the four parts.
+      public static string Source( string page ) { return Directory.GetFiles(top, page + ".cs", SearchOption.AllDirectories).First(); }
 
       public Site( int funId = 0 )
       {
