@@ -19,7 +19,7 @@ su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='saico'\"" |
    su postgres -c "createdb -O saico saico"
 PGPASSWORD=saico psql -q -v ON_ERROR_STOP=1 -c "SET client_min_messages=warning" -h 127.0.0.1 -U saico saico -f 001_GeneXusPrograms/schema.sql >/dev/null
 # Site: the assemblies in bin/, web.config, and the client stand-in.
-dotnet build -nologo -v q -c Release 001_GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" -clp:"ErrorsOnly;NoSummary" >&2
+dotnet build -nologo -v q -c Release 001_GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" -tl:off -clp:"ErrorsOnly;NoSummary" >&2
 cp 001_GeneXusPrograms/web.config "$site/web.config"
 cp stubs/static/gxgral.js "$site/gxgral.js"
 mkdir -p "$site/tmp"
