@@ -46,7 +46,7 @@ namespace GeneXus.Data
 
 namespace GeneXus.Db
 {
-   public enum GXType { Char, VarChar, Int16, Int32, Int64, Date, DateTime }
+   public enum GXType { Char, VarChar, Int16, Int32, Date, DateTime }
 }
 
 namespace GeneXus.Data.NTier

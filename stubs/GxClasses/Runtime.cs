@@ -74,7 +74,7 @@ namespace GeneXus.Application
       public string GetCookie( string name )
       {
          var c = HttpContext?.Request.Cookies[name];
-         return c == null ? (HttpContext?.Response.Cookies.AllKeys is string[] k && Array.IndexOf(k, name) >= 0 ? HttpContext.Response.Cookies[name].Value : "") : HttpUtility.UrlDecode(c.Value);
+         return c == null ? "" : HttpUtility.UrlDecode(c.Value);
       }
 
       public short SetCookie( string name, string value, string path, DateTime expires, string domain, int secure )
@@ -156,8 +156,7 @@ namespace GeneXus.Application
 
       public string Format( DateTime d, string pic )
       {
-         if ( d == DateTime.MinValue ) return "";
-         return d.ToString(pic == "99/99/9999" ? "dd/MM/yyyy" : "dd/MM/yy", inv);
+         return d == DateTime.MinValue ? "" : d.ToString("dd/MM/yy", inv);
       }
       public string Format( string s, string pic ) { return pic == "@!" ? StringUtil.Upper(s) : (s ?? ""); }
       public string Format( decimal v, string pic )
@@ -220,7 +219,6 @@ namespace GeneXus.Procedure
    {
       public IGxContext context;
       protected bool IsMain;
-      public virtual void cleanup( ) { if ( IsMain ) context.CloseConnections(); }
    }
 }
 
@@ -232,6 +230,5 @@ namespace GeneXus.Application
       private readonly System.Web.SessionState.HttpSessionState session;
       public GxWebSession( IGxContext context ) { session = context.HttpContext?.Session; }
       public string Get( string key ) { return session?[key] as string ?? ""; }
-      public void Set( string key, string value ) { if ( session != null ) session[key] = value; }
    }
 }
