@@ -34,7 +34,6 @@ namespace GeneXus.Application
       public bool OutputEnabled = true;
       public TextWriter Output;
       private string theme = "";
-      private bool wrapped;
 
       protected void Init( int handle, Dictionary<string, IGxDataStore> dataStores, HttpContext httpContext )
       {
@@ -50,7 +49,7 @@ namespace GeneXus.Application
 
       public void SetDefaultTheme( string t ) { theme = t; }
       public string GetTheme( ) { return theme; }
-      public void SetWrapped( bool w ) { wrapped = w; }
+      public void SetWrapped( bool w ) { }
 
       public bool isAjaxRequest( ) { return AjaxValues != null; }
       public bool isSpaRequest( ) { return false; }
@@ -144,7 +143,7 @@ namespace GeneXus.Application
       public void ajax_rsp_assign_hidden( string name, string value ) { Response["hiddens"][name] = value; }
       public void ajax_rsp_assign_prop( string ctrl, string prop, string value ) { ((JArray)Response["props"]).Add(new JObject { ["ctrl"] = ctrl, ["prop"] = prop, ["value"] = value }); }
       public void ajax_rsp_assign_sdt_attri( string cmp, bool b, string name, GxUserType sdt ) { ajax_rsp_assign_hidden(name, sdt.ToJSonString()); }
-      public void ajax_rsp_assign_hidden_sdt( string name, GxUserType sdt ) { GeneXus.Http.GxWebStd.gx_hidden_field(context, name, sdt.ToJSonString()); }
+      public void ajax_rsp_assign_hidden_sdt( string name, GxUserType sdt ) { ajax_rsp_assign_hidden(name, sdt.ToJSonString()); }
       public void ajax_rsp_assign_grid( string name, GXWebGrid grid ) { if ( context.isAjaxRequest() ) Response["grids"][name.TrimStart('_')] = grid.ToJObject(); }
       public string getJSONContainerResponse( GXWebGrid grid ) { return grid.ToJavascriptSource(); }
    }
