@@ -1580,8 +1580,8 @@ public class liscrogrupo : GXDataArea, System.Web.SessionState.IRequiresSessionS
    /// <summary>
    /// Refresh handler. Runs at most once per request because gx_refresh_fired latches it, even
    /// though RF0J2 and gxgrGrdcronograma_refresh both call it. If a delete confirmation is pending,
-   /// it deletes and audits first. It then reloads the period from stored parameters, revalidates
-   /// the shift filter, and restores the stored shift when the filter is empty.
+   /// it deletes and audits first. It then stores the period as parameters, validates the shift
+   /// filter, and stores the shift when the filter is empty or names an existing shift.
    /// </summary>
    protected void E200J2( )
    {
@@ -1629,8 +1629,8 @@ public class liscrogrupo : GXDataArea, System.Web.SessionState.IRequiresSessionS
          AV17SAGhDescPant = "";
          AssignAttri("", false, "AV17SAGhDescPant", AV17SAGhDescPant);
       }
-      // The period is restored from the parameters stored under the CronoGrup group. The values
-      // typed in the filter are overwritten here on every refresh.
+      // The period is stored as parameters under the CronoGrup group, so the values typed in
+      // the filter are remembered on every refresh and read back by Start on the next visit.
       GXt_char5 = "CronoGrup";
       GXt_char4 = "FecDesde";
       GXt_int6 = 0;
@@ -1643,8 +1643,8 @@ public class liscrogrupo : GXDataArea, System.Web.SessionState.IRequiresSessionS
       AssignAttri("", false, "AV11FecHasta", context.localUtil.Format(AV11FecHasta, "99/99/99"));
       S112 ();
       if (returnInSub) return;
-      // The stored shift is reloaded only when the filter is empty or the description came back
-      // non-empty.
+      // The shift is stored only when the filter is empty or the description came back
+      // non-empty, that is, when the typed shift exists.
       if ( StringUtil.StrCmp(AV13GHId, "") == 0 || StringUtil.StrCmp(AV12GHDesc, "") != 0 )
       {
          GXt_char5 = "CronoGrup";
