@@ -1608,10 +1608,10 @@ public class liscrogrupo : GXDataArea, System.Web.SessionState.IRequiresSessionS
             AssignAttri("", false, "AV10FecDesde", context.localUtil.Format(AV10FecDesde, "99/99/99"));
             AssignAttri("", false, "AV11FecHasta", context.localUtil.Format(AV11FecHasta, "99/99/99"));
             AssignAttri("", false, "AV19SaGHIdPant", AV19SaGHIdPant);
-            // The warning is shown only when the closing date falls inside the deleted period,
-            // compared on date alone. Example: period 01/03 to 31/03 with closing date 15/03 shows
-            // the warning; closing date 28/02 does not.
-            if ( DateTimeUtil.ResetTime(AV23FechaCierre) >= DateTimeUtil.ResetTime(AV10FecDesde) && DateTimeUtil.ResetTime(AV23FechaCierre) <= DateTimeUtil.ResetTime( AV11FecHasta) )
+            // The warning is shown when the closing date falls on or after the start of the period,
+            // compared on date alone. Example: period 01/03 to 31/03 with closing date 15/03 or 10/04
+            // shows the warning; closing date 28/02 does not.
+            if ( DateTimeUtil.ResetTime(AV23FechaCierre) >= DateTimeUtil.ResetTime(AV10FecDesde) )
             {
                GX_msglist.addItem("Los cronogramas que tienen fecha anterior a la fecha de cierre no se eliminaron");
             }

@@ -149,6 +149,11 @@ namespace GeneXus.Programs.Tests
          var two = new resulevalobj();
          two.InitializeDynEvents();
          Assert.Equal("Validv_Gxv9", (string)two.GetEventMetadata("NULL")["handler"]);
+         // The mail account's user, passwords and host are not sent to the page nor posted back.
+         var leave = new tplanlicencia();
+         leave.InitializeDynEvents();
+         foreach ( string name in new[] { "REFRESH", "AFTER TRN" } )
+            Assert.DoesNotContain(leave.GetEventMetadata(name).Descendants().OfType<JProperty>(), p => p.Name == "fld" && new[] { "vUSUARIO", "vPWD", "vPWD1", "vHOST" }.Contains((string)p.Value));
       }
    }
 }
