@@ -17,10 +17,10 @@ su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='saico'\"" | gr
    su postgres -c "psql -qc \"CREATE ROLE saico LOGIN PASSWORD 'saico'\""
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_database WHERE datname='saico'\"" | grep -q 1 ||
    su postgres -c "createdb -O saico saico"
-PGPASSWORD=saico psql -q -v ON_ERROR_STOP=1 -c "SET client_min_messages=warning" -h 127.0.0.1 -U saico saico -f 001_GeneXusPrograms/schema.sql >/dev/null
+PGPASSWORD=saico psql -q -v ON_ERROR_STOP=1 -c "SET client_min_messages=warning" -h 127.0.0.1 -U saico saico -f GeneXusPrograms/schema.sql >/dev/null
 # Site: the assemblies in bin/, web.config, and the client stand-in.
-dotnet build -nologo -v q -c Release 001_GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" -tl:off -clp:"ErrorsOnly;NoSummary" >&2
-cp 001_GeneXusPrograms/web.config "$site/web.config"
+dotnet build -nologo -v q -c Release GeneXusPrograms/GeneXusPrograms.csproj -o "$site/bin" -tl:off -clp:"ErrorsOnly;NoSummary" >&2
+cp GeneXusPrograms/web.config "$site/web.config"
 cp stubs/static/gxgral.js "$site/gxgral.js"
 mkdir -p "$site/tmp"
 # Restart the servers.

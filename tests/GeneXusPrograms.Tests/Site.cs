@@ -32,9 +32,9 @@ namespace GeneXus.Programs.Tests
       static Site()
       {
          string dir = AppDomain.CurrentDomain.BaseDirectory;
-         while ( !File.Exists(Path.Combine(dir, "001_GeneXusPrograms", "web.config")) ) dir = Path.GetDirectoryName(dir);
+         while ( !File.Exists(Path.Combine(dir, "GeneXusPrograms", "web.config")) ) dir = Path.GetDirectoryName(dir);
          top = dir;
-         foreach ( var add in XDocument.Load(Path.Combine(dir, "001_GeneXusPrograms", "web.config")).Descendants("appSettings").Elements("add") )
+         foreach ( var add in XDocument.Load(Path.Combine(dir, "GeneXusPrograms", "web.config")).Descendants("appSettings").Elements("add") )
             Environment.SetEnvironmentVariable((string)add.Attribute("key"), (string)add.Attribute("value"));
       }
 
